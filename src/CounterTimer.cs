@@ -1,0 +1,5 @@
+using UnityEngine;
+
+// menutimer keeps a static field of this type; no member is called.
+public class CounterTimer : MonoBehaviour {
+}
