@@ -4,7 +4,7 @@
 //   Key=N, Type.field=value   store a PlayerPrefs key, set a static field of the game
 //   Key?, Type.field?         print its value
 //   3.5                       run that many seconds of frames
-//   Object.Method             a click or press: SendMessage to the active object, then one frame
+//   Object.Method             a click or press: one frame that sends it to the active object
 //   NewMenu                   Application.LoadLevel of that scene
 using System;
 using System.Globalization;
@@ -46,11 +46,7 @@ public static class Program
 			{
 				var target = GameObject.Find(key.Substring(0, dot));
 				if (target == null) Console.WriteLine("no active object " + key.Substring(0, dot));
-				else
-				{
-					target.SendMessage(key.Substring(dot + 1));
-					UnityHost.Frame(FrameLength);
-				}
+				else UnityHost.Frame(FrameLength, () => target.SendMessage(key.Substring(dot + 1)));
 			}
 			else
 				Application.LoadLevel(arg);

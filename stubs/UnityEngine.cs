@@ -55,12 +55,14 @@ namespace UnityEngine
             Refresh();
         }
 
-        /// <summary>One frame of the given length: Start where due, Update, Invoke and coroutines, OnGUI.</summary>
-        public static void Frame(float seconds)
+        /// <summary>One frame of the given length: Start where due, the player's input if any, Update,
+        /// Invoke and coroutines, OnGUI.</summary>
+        public static void Frame(float seconds, Action input = null)
         {
             var behaviours = scene.Where(g => g.live).SelectMany(g => g.components).OfType<MonoBehaviour>().ToArray();
             foreach (var b in behaviours)
                 if (!b.started && b.gameObject.live) { b.started = true; Call(b, "Start"); }
+            if (input != null) input();
             Time.deltaTime = seconds * Time.timeScale;
             clock += Time.deltaTime;
             Time.time = (float)clock;

@@ -47,9 +47,4 @@ public class CampaignTests : Game
 		Play("Right.OnMouseEnter", "1");
 		Assert.Equal("bghoverTex", Face("Right"));
 	}
-
-	static string Face(string button)
-	{
-		return Get(button).GetComponent<GUITexture>().texture.name;
-	}
 }

@@ -36,6 +36,12 @@ public abstract class Game
 		return UnityHost.scene.First(g => g.name == name);
 	}
 
+	/// <summary>The name of the texture that a GUI button shows.</summary>
+	protected static string Face(string button)
+	{
+		return Get(button).GetComponent<GUITexture>().texture.name;
+	}
+
 	protected static void Near(Vector3 expected, Vector3 actual)
 	{
 		Assert.Equal(expected.x, actual.x, 0.01);

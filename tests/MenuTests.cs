@@ -49,9 +49,14 @@ public class MenuTests : Game
 	[Fact]
 	public void GridRelocksWhenEnabledAndUnlocksTheMapsLevelsWhoseKeyIs1()
 	{
+		var allLocked = new bool[6];
 		Play("M_Level2=2", "M_Level3=1", "NewMenu", "Menu.Scene1");
+		Assert.Equal(allLocked, Unlocked());
+		Play("0.1");
 		Assert.Equal(new[] { true, false, true, false, false, false }, Unlocked());
 		Play("M_Level6=1", "D_Level1=2", "D_Level5=1", "Menu.Back", "Menu.Scene2");
+		Assert.Equal(allLocked, Unlocked());
+		Play("0.1");
 		Assert.Equal(new[] { false, false, false, false, true, false }, Unlocked());
 	}
 
