@@ -15,7 +15,7 @@ using UnityEngine;
 public static class Program
 {
 	/// <summary>The length of one frame, in seconds.</summary>
-	public const float FrameLength = 0.1f;
+	const float FrameLength = 0.1f;
 
 	public static void Main(string[] args)
 	{
