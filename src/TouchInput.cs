@@ -33,7 +33,7 @@ public class TouchInput : MonoBehaviour {
 		if (Physics.Raycast (ray, out hit, WeaponBehavior.WeaponRange)) {			
 			Debug.DrawLine(ray.origin, hit.point);
 
-			// Only a collider tagged "Flesh" turns firing on; any other hit in range turns it off.
+			// Only a collider tagged "Flesh" turns firing on; any other hit in range, or none, turns it off.
 			if (hit.collider.gameObject.tag == "Flesh") {
 				Debug.Log(hit.collider.gameObject.name);
 				Vector3 PositionOfEnemy = new Vector3 (hit.collider.gameObject.transform.position.x, hit.collider.gameObject.transform.position.y, hit.collider.gameObject.transform.position.z);		
@@ -42,5 +42,7 @@ public class TouchInput : MonoBehaviour {
 			else
 				InputScript.fireHold = false;
 			}		
+		else
+			InputScript.fireHold = false;
 		}		
 	}	

@@ -70,6 +70,12 @@ public class MissionTests : Game
 		Get("Enemy").transform.position = new Vector3(0, 0, WeaponBehavior.WeaponRange + 10);
 		Play("0.1");
 		Assert.False(input.fireHold);
+		Get("Enemy").transform.position = new Vector3(0, 0, 10);
+		Play("0.1");
+		Assert.True(input.fireHold);
+		Get("Enemy").SetActive(false);
+		Play("0.1");
+		Assert.False(input.fireHold);
 	}
 
 	[Fact]
