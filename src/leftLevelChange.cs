@@ -92,27 +92,27 @@ public class leftLevelChange: MonoBehaviour
 		
 		if(CurrentLevel.levelcount==4)
 		{
-			Compaign4Animation c4o = compaign4Levels.GetComponent<Compaign4Animation>();
-			c4o.stopanimation();	
+			Compaign4Animation c4 = compaign4Levels.GetComponent<Compaign4Animation>();
+			c4.stopanimation();	
 			
-			compaign3Animation o= compaign3Levels.GetComponent<compaign3Animation>();
-			o.loadAnimation();
+			compaign3Animation three= compaign3Levels.GetComponent<compaign3Animation>();
+			three.loadAnimation();
 		}
 		else if(CurrentLevel.levelcount==3)
 		{
-			compaign3Animation o= compaign3Levels.GetComponent<compaign3Animation>();
-			o.stopanimation();	
+			compaign3Animation three= compaign3Levels.GetComponent<compaign3Animation>();
+			three.stopanimation();	
 			
-			compaign2Animation t= compaign2Levels.GetComponent<compaign2Animation>();
-			t.loadAnimation();
+			compaign2Animation two= compaign2Levels.GetComponent<compaign2Animation>();
+			two.loadAnimation();
 		}
 		else if(CurrentLevel.levelcount==2)
 		{
-			compaign2Animation t= compaign2Levels.GetComponent<compaign2Animation>();
-			t.stopanimation();		
+			compaign2Animation two= compaign2Levels.GetComponent<compaign2Animation>();
+			two.stopanimation();		
 			
-			compaign1Animation f= compaign1Levels.GetComponent<compaign1Animation>();
-			f.loadAnimation();
+			compaign1Animation one= compaign1Levels.GetComponent<compaign1Animation>();
+			one.loadAnimation();
 		}
 			if(CurrentLevel.levelcount>1)
 		     	{
