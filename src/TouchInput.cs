@@ -36,7 +36,6 @@ public class TouchInput : MonoBehaviour {
 			// Only a collider tagged "Flesh" turns firing on; any other hit in range, or none, turns it off.
 			if (hit.collider.gameObject.tag == "Flesh") {
 				Debug.Log(hit.collider.gameObject.name);
-				Vector3 PositionOfEnemy = new Vector3 (hit.collider.gameObject.transform.position.x, hit.collider.gameObject.transform.position.y, hit.collider.gameObject.transform.position.z);		
 				InputScript.fireHold = true;
 }
 			else
