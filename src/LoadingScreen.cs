@@ -62,7 +62,7 @@ public class LoadingScreen : MonoBehaviour
         GUI.BeginGroup(new Rect(0, 0, Screen.width, Screen.height));
         // The angle grows by 1 degree per OnGUI call, turning the 150x150 texture about the screen
         // centre.
-        rotationAngle = rotationAngle + (1);
+        rotationAngle = rotationAngle + 1;
         GUIUtility.RotateAroundPivot(rotationAngle, new Vector2(Screen.width / 2, Screen.height / 2));
         GUI.DrawTexture(new Rect(Screen.width / 2 - 75, Screen.height / 2 - 75, 150, 150), loadingtexture);
 

@@ -88,7 +88,7 @@ public class menutimer: MonoBehaviour
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale); 
 		
 	// The cast truncates, so 4.7 seconds left shows as 4.
-	GUI.Label(new Rect(-9,-9,300,50),(int)timeSinceStart +(string.Empty),timerstyle);
+	GUI.Label(new Rect(-9,-9,300,50),(int)timeSinceStart + string.Empty,timerstyle);
 
 		// ------ Seconds Calculations
 		
